@@ -20,14 +20,14 @@ public class SprayCuringClientController : SprayCuringController, ISprayCuringCl
 
     [HttpPost]
     [Route("")]
-    public virtual Task<SprayCuringClientDto> CreateAsync(CreateUpdateSprayCuringClientDto input)
+    public virtual Task<SprayCuringClientDto> CreateAsync([FromBody] CreateUpdateSprayCuringClientDto input)
     {
         return _service.CreateAsync(input);
     }
 
     [HttpPut]
     [Route("{id}")]
-    public virtual Task<SprayCuringClientDto> UpdateAsync(Guid id, CreateUpdateSprayCuringClientDto input)
+    public virtual Task<SprayCuringClientDto> UpdateAsync(Guid id, [FromBody] CreateUpdateSprayCuringClientDto input)
     {
         return _service.UpdateAsync(id, input);
     }
@@ -55,7 +55,7 @@ public class SprayCuringClientController : SprayCuringController, ISprayCuringCl
 
     [Route("set-state")]
     [HttpPost]
-    public virtual Task SetStateAsync(SprayCuringClientSetClientStateDto input)
+    public virtual Task SetStateAsync([FromBody] SprayCuringClientSetClientStateDto input)
     {
         return _service.SetStateAsync(input);
     }

@@ -26,21 +26,21 @@ public class SprayCuringClientNodeController : SprayCuringController, ISprayCuri
 
     [Route("set-work-state")]
     [HttpPost]
-    public virtual Task SetWorkStateAsync(SprayCuringClientNodeSetWorkStateDto input)
+    public virtual Task SetWorkStateAsync([FromBody] SprayCuringClientNodeSetWorkStateDto input)
     {
         return _service.SetWorkStateAsync(input);
     }
 
     [HttpPost]
     [Route("")]
-    public virtual Task<SprayCuringClientNodeDto> CreateAsync(CreateUpdateSprayCuringClientNodeDto input)
+    public virtual Task<SprayCuringClientNodeDto> CreateAsync([FromBody] CreateUpdateSprayCuringClientNodeDto input)
     {
         return _service.CreateAsync(input);
     }
 
     [HttpPut]
     [Route("{id}")]
-    public virtual Task<SprayCuringClientNodeDto> UpdateAsync(Guid id, CreateUpdateSprayCuringClientNodeDto input)
+    public virtual Task<SprayCuringClientNodeDto> UpdateAsync(Guid id, [FromBody] CreateUpdateSprayCuringClientNodeDto input)
     {
         return _service.UpdateAsync(id, input);
     }
@@ -89,7 +89,7 @@ public class SprayCuringClientNodeController : SprayCuringController, ISprayCuri
 
     [HttpPost]
     [Route("{id}/setting")]
-    public Task SettingAsync(Guid id,SprayCuringClientNodeSettingInputDto input)
+    public Task SettingAsync(Guid id,[FromBody] SprayCuringClientNodeSettingInputDto input)
     {
         return _service.SettingAsync(id,input);
     }

@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.SprayCuring.Localization;
+
+public class SprayCuringResource;
